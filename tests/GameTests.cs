@@ -3,7 +3,6 @@ using System.Numerics;
 using UnityEngine.SceneManagement;
 using Xunit;
 using static Program;
-using static UnityEngine.Object;
 using static UnityEngine.Player;
 
 public class GameTests
@@ -25,7 +24,7 @@ public class GameTests
     {
         Main([]);
         var wall = Enumerable.Range(0, 40).Select(i => (new Vector2(-7 + 1.5f * (i % 10), 4 - i / 10), i < 20 ? "Hits3" : "Hits2"));
-        Assert.Equal(wall, live.Where(o => o.transform.parent == FindObjectOfType<BrickGenerator>().transform).Select(o => (o.transform.position, o.tag)));
+        Assert.Equal(wall, live.Where(o => o.transform.parent == UnityEngine.Object.FindObjectOfType<BrickGenerator>().transform).Select(o => (o.transform.position, o.tag)));
     }
 
     [Fact]
