@@ -17,20 +17,17 @@ public static class Program
         {
             live.Remove(prefab);
             var brick = prefab.AddComponent<BrickController>();
-            (brick.brickPrefabOneHit, brick.brickPrefabTwoHit, brick.brickPrefabThreeHit) = (prefabs[0], prefabs[1], prefabs[2]);
+            (brick.brickPrefabOneHit, brick.brickPrefabTwoHit) = (prefabs[0], prefabs[1]);
         }
         var generator = new GameObject().AddComponent<BrickGenerator>();
         generator.transform.position = new Vector2(-7, 4);
-        (generator.brickPrefabFirstRow, generator.brickPrefabSecondRow, generator.brickPrefabThirdRow) = (prefabs[2], prefabs[1], prefabs[0]);
+        (generator.brickPrefabFirstRow, generator.brickPrefabSecondRow) = (prefabs[2], prefabs[1]);
         ball = new GameObject("Ball").AddComponent<Rigidbody2D>();
         ball.gameObject.AddComponent<BallMovement>();
         paddle = new GameObject().AddComponent<Rigidbody2D>();
         paddle.gameObject.AddComponent<PaddleMovement>();
         new GameObject("Reset");
-        while (ball.velocity == Vector2.zero)
-        {
-            Frame();
-        }
+        Frames(50);
         Array.ForEach(args, Play);
         Console.WriteLine($"score {manager.score}, lives {manager.lives}, bricks {Bricks()}, ball {ball.velocity}, paddle {paddle.velocity}");
     }

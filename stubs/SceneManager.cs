@@ -1,4 +1,4 @@
-// Part of the stand-in for Unity (UnityEngine.cs): it loads no scene file.
+// Part of the Unity stand-in: records the scene asked for.
 namespace UnityEngine.SceneManagement;
 
 public static class SceneManager

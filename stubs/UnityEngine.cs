@@ -1,12 +1,12 @@
-// A plain stand-in for Unity: the members src/Assets calls, and the frames and collisions the start drives.
+// A plain stand-in for Unity: what src/Assets calls, and the frames and touches the start drives.
 global using Vector2 = System.Numerics.Vector2;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using static UnityEngine.Player;
 
 namespace UnityEngine;
+using static Player;
 
 public class Object
 {
