@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Numerics;
+using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 using static Program;
@@ -24,7 +25,7 @@ public class GameTests
     {
         Main([]);
         var wall = Enumerable.Range(0, 40).Select(i => (new Vector2(-7 + 1.5f * (i % 10), 4 - i / 10), i < 20 ? "Hits3" : "Hits2"));
-        Assert.Equal(wall, live.Where(o => o.transform.parent == UnityEngine.Object.FindObjectOfType<BrickGenerator>().transform).Select(o => (o.transform.position, o.tag)));
+        Assert.Equal(wall, live.Where(o => o.transform.parent == Object.FindObjectOfType<BrickGenerator>().transform).Select(o => (o.transform.position, o.tag)));
     }
 
     [Fact]
@@ -75,7 +76,8 @@ public class GameTests
     [Fact]
     public void RestartAsksForGlobal()
     {
-        Main(["Restart"]);
-        Assert.Equal("Global", SceneManager.scene);
+        Main(["Reset", "Reset", "Reset", "Restart"]);
+        new GameObject().AddComponent<GameManager>();
+        Assert.Equal(("Global", 3), (SceneManager.scene, Object.FindObjectOfType<GameManager>().lives));
     }
 }

@@ -6,9 +6,12 @@ public class GameManager : MonoBehaviour
     public int level = 1;
     public int score;
     public int lives = 3;
+    private static GameManager instance;
 
     private void Awake()
     {
+        if (instance != null) Destroy(instance.gameObject);
+        instance = this;
         DontDestroyOnLoad(gameObject);
     }
 
