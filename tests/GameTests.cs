@@ -48,7 +48,7 @@ public class GameTests
     public void KeysPushThePaddle(string word, int sign)
     {
         Main([word]);
-        Assert.Equal(sign * 0.0049f, paddle.velocity.X, 6);
+        Assert.Equal(sign * 9.8f, paddle.velocity.X, 4);
     }
 
     [Fact]

@@ -4,7 +4,7 @@ public class PaddleMovement : MonoBehaviour
 {
     public new Rigidbody2D rigidbody { get; private set; }
     
-    private float speed = 0.005f;
+    private float speed = 10f;
     public Vector2 direction { get; private set; }
 
     private void Awake() {
