@@ -21,7 +21,7 @@ public class BrickController : MonoBehaviour
         
         preFabs = new GameObject[] { brickPrefabOneHit, brickPrefabTwoHit, brickPrefabThreeHit };
       
-        startingPosition = (Vector2)transform.position;
+        startingPosition = transform.position;
 
         if (gameObject.CompareTag("Hits1")) {
             points = 100;
