@@ -105,11 +105,6 @@ public static class Random
     public static float Range(float min, float max) => System.Random.Shared.NextSingle() * (max - min) + min;
 }
 
-public static class Mathf
-{
-    public static float Floor(float f) => MathF.Floor(f);
-}
-
 public enum KeyCode { A, D, LeftArrow, RightArrow }
 
 public static class Input

@@ -31,7 +31,7 @@ public class BrickGenerator : MonoBehaviour
             for (int c = 0; c < columns; c++)
             {
                 Vector2 spawnPosition = startPosition + new Vector2(xOffset * c, -yOffset * r);
-                GameObject clone = Instantiate(preFabs[(int)Mathf.Floor(r/2)], spawnPosition, Quaternion.identity);
+                GameObject clone = Instantiate(preFabs[r/2], spawnPosition, Quaternion.identity);
                 clone.transform.parent = transform;
             }
         }
